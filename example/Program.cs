@@ -2,13 +2,13 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The Unity player's part: the scene, Awake, Start and the UI events, one a line.
+// The Unity player's part: the scene, Awake, Start and the UI events.
 public class Program
 {
     static UIManager ui;
     static Image overlay;
     static Animator sideMenu, popUp;
-    static Rigidbody2D body;
+    static Rigidbody2D body, fixedBody;
 
     static void LoadScene()
     {
@@ -19,11 +19,12 @@ public class Program
         ui.toggleSound = new Toggle();
         ui.toggleMusic = new Toggle();
         ui.musicSource = new AudioSource();
-        ui.soundSources = new[] { new AudioSource(), new AudioSource() };
+        ui.soundSources = new[] { new AudioSource() };
         overlay = new Image { enabled = false };
         sideMenu = new Animator { enabled = false };
         popUp = new Animator { enabled = false };
-        root.AddComponent<Rigidbody2D>();
+        fixedBody = root.AddComponent<Rigidbody2D>();
+        fixedBody.isKinematic = true;
         body = child.AddComponent<Rigidbody2D>();
         ui.SendMessage("Awake");
     }
@@ -53,9 +54,9 @@ public class Program
             {
                 LoadScene();
             }
-            Console.WriteLine("sound {0} {1} music {2} {3} overlay {4} {5} body {6} side {7} popup {8}",
+            Console.WriteLine("sound {0} {1} music {2} {3} overlay {4} {5} body {6} {7} side {8} popup {9}",
                 ui.toggleSound.isOn, ui.soundSources[0].mute, ui.toggleMusic.isOn, ui.musicSource.mute,
-                overlay.enabled, overlay.canvasRenderer.alpha, body.isKinematic,
+                overlay.enabled, overlay.canvasRenderer.alpha, body.isKinematic, fixedBody.isKinematic,
                 sideMenu.GetBool("isOpen"), popUp.GetBool("isOpen"));
         }
     }

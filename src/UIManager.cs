@@ -10,6 +10,7 @@ public class UIManager : MonoBehaviour
     public Toggle toggleMusic;
     public AudioSource musicSource;
     public AudioSource[] soundSources;
+    Rigidbody2D[] pausedBodies = { };
     // Use this for initialization
     void Awake()
     {
@@ -70,9 +71,10 @@ public class UIManager : MonoBehaviour
             canvasImg.CrossFadeAlpha(0.8f, 0.5f, true);
         }
 
-        // Includes inactive bodies. Each call reverses isKinematic, so pause and resume must
-        // alternate.
+        // Includes inactive bodies; resuming frees only those that pausing made kinematic.
         Rigidbody2D[] rigidBodies = transform.root.GetComponentsInChildren<Rigidbody2D>(true);
+        rigidBodies = canvasImg.enabled ? Array.FindAll(rigidBodies, body => !body.isKinematic) : pausedBodies;
+        pausedBodies = rigidBodies;
 
         for (int i = 0; i < rigidBodies.Length; ++i)
         {

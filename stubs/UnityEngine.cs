@@ -1,4 +1,4 @@
-// A plain stand-in for Unity and its sign-in and analytics services: what src/ and example/ call.
+// A plain stand-in for Unity and its sign-in and analytics services.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,7 +41,7 @@ namespace UnityEngine
 
     public class Rigidbody2D : Component { public bool isKinematic; }
 
-    public class AudioSource : Component { public bool mute; }
+    public class AudioSource { public bool mute; }
 
     public class Animator : MonoBehaviour
     {
@@ -52,7 +52,7 @@ namespace UnityEngine
         public void SetBool(string name, bool value) { values[name] = value; }
     }
 
-    public class CanvasRenderer : Component
+    public class CanvasRenderer
     {
         public float alpha = 1;
 
@@ -105,13 +105,13 @@ namespace UnityEngine
 
 namespace UnityEngine.UI
 {
-    public class Toggle : MonoBehaviour { public bool isOn; }
+    public class Toggle { public bool isOn; }
 
     public class Image : MonoBehaviour
     {
         public CanvasRenderer canvasRenderer = new CanvasRenderer();
 
-        public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { canvasRenderer.SetAlpha(alpha); }
+        public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { canvasRenderer.alpha = alpha; }
     }
 }
 
